@@ -4,7 +4,6 @@
  * bottom after every change.
  */
 using System.Windows.Controls;
-using MaterialDesignThemes.Wpf;
 using System.Diagnostics;
 using System.Windows;
 using System.IO;

@@ -40,7 +40,7 @@ namespace DownloaderV3_Basic.MVVM.View
 
         private void btnShowDebug_Click(object sender, RoutedEventArgs e)
         {
-           
+            ViewModel.SharedDataViewModel.Instance.OutputViewCommand.Execute(this);
         }
 
         private void btnLogout_PreviewMouseDown(object sender, MouseButtonEventArgs e)
