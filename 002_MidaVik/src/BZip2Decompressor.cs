@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using SharpCompress.Archives;
 using SharpCompress.Archives.Zip;
 using SharpCompress.Common;
 using SharpCompress.Compressors;
@@ -11,6 +12,16 @@ namespace MidaVik
   {
     public static void ExtractZipLowMemory(string zipFilePath, string extractFolder)
     {
+      // Entries are read from the file one at a time and streamed to disk, keeping their folders.
+      using (var archive = ZipArchive.OpenArchive(zipFilePath))
+      {
+        var options = new ExtractionOptions { ExtractFullPath = true, Overwrite = true };
+        foreach (var entry in archive.Entries)
+        {
+          if (!entry.IsDirectory)
+            entry.WriteToDirectory(extractFolder, options);
+        }
+      }
     }
 
     // Method to extract a file from a BZip2 archive using SharpCompress
@@ -31,8 +42,10 @@ namespace MidaVik
     {
       // Open input stream
       using (FileStream inputFileStream = new FileStream(inputFilePath, FileMode.Open, FileAccess.Read))
+      using (BZip2Stream bzip2Stream = BZip2Stream.Create(inputFileStream, CompressionMode.Decompress, false, false))
+      using (Stream outputStream = File.Create(outputFilePath))
       {
-
+        bzip2Stream.CopyTo(outputStream);
       }
     }
   }
