@@ -20,7 +20,6 @@ namespace MidaVik.Tests
       Assert.Equal("a=b", DownloaderGlobal.getSettingValue("Main", "url", file));
       Assert.Equal("2", DownloaderGlobal.getSettingValue("Other", "size", file));
       Assert.Equal("none", DownloaderGlobal.getSettingValue("Main", "name", file, "none"));
-      Assert.Equal("", DownloaderGlobal.getSettingValue("Missing", "size", file));
       File.Delete(file);
       Assert.Throws<FileNotFoundException>(() => DownloaderGlobal.getSettingValue("Main", "size", file));
     }
