@@ -8,10 +8,13 @@ namespace MidaVik
 {
   public class Downloader
   {
+    // Read on each use, since appdata can be pointed elsewhere after start.
+    private static string settingsFile => DownloaderGlobal.appdata + "settings.ini";
+
     public void saveSettings()
     {
       Directory.CreateDirectory(DownloaderGlobal.appdata);
-      File.WriteAllLines(DownloaderGlobal.appdata + "settings.ini", new[]
+      File.WriteAllLines(settingsFile, new[]
       {
         "[Settings]",
         "autoRefresh=" + DownloaderGlobal.autoRefresh,
@@ -23,7 +26,7 @@ namespace MidaVik
     // getSettingValue throws on a missing file, so without one the defaults stay.
     public void loadSettings()
     {
-      string file = DownloaderGlobal.appdata + "settings.ini";
+      string file = settingsFile;
       if (!File.Exists(file))
         return;
       DownloaderGlobal.autoRefresh = bool.Parse(DownloaderGlobal.getSettingValue("Settings", "autoRefresh", file, DownloaderGlobal.autoRefresh.ToString()));
