@@ -236,12 +236,12 @@ namespace DownloaderV3_Basic.MVVM.ViewModel
 
         /// <summary>
         /// Adds _new and a newline to the end of the log. For example, "a" plus a newline followed
-        /// by _new "b" gives "a", newline, "b", newline. It writes the backing field directly
-        /// instead of going through Output, so this call raises no PropertyChanged.
+        /// by _new "b" gives "a", newline, "b", newline. It goes through Output, so the bound
+        /// output box shows the new line.
         /// </summary>
         public void showOutput(string _new)
         {
-            _output = _output + _new + Environment.NewLine;
+            Output = Output + _new + Environment.NewLine;
         }
 
 
