@@ -16,12 +16,12 @@ namespace DownloaderV3_Basic.MVVM.View
         public SettingsView()
         {
             InitializeComponent();
-            this.Loaded += MainWindow_Loaded;
+            this.Loaded += SettingsView_Loaded;
 
             DataContext = ViewModel.SharedDataViewModel.Instance;
         }
 
-        private void MainWindow_Loaded(object sender, RoutedEventArgs e)
+        private void SettingsView_Loaded(object sender, RoutedEventArgs e)
         {
             
         }
